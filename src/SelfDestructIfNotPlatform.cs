@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class SelfDestructIfNotPlatform : MonoBehaviour {
+	
+	public bool ForceStay = false;
+
+	void Awake () {
+	}
+}
