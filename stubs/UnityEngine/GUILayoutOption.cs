@@ -1,0 +1,6 @@
+// Stand-in for Unity's GUILayoutOption.
+namespace UnityEngine;
+
+public class GUILayoutOption
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for Unity's Mesh.
+namespace UnityEngine;
+
+public class Mesh : Object
+{
+}

@@ -1,0 +1,21 @@
+// Stand-in for Unity's PlayerPrefs: kept in memory for the run.
+using System.Collections.Generic;
+
+namespace UnityEngine;
+
+public static class PlayerPrefs
+{
+	internal static Dictionary<string, int> ints = new Dictionary<string, int>();
+
+	public static int GetInt(string key)
+	{
+		int value;
+		ints.TryGetValue(key, out value);
+		return value;
+	}
+
+	public static void SetInt(string key, int value)
+	{
+		ints[key] = value;
+	}
+}
