@@ -1,0 +1,6 @@
+public class GameProfile {
+
+	public static GameProfile SharedInstance = new GameProfile();
+
+	public PlayerStats Player = new PlayerStats();
+}

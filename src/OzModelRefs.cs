@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class OzModelRefs : MonoBehaviour {
+
+	public GameObject BalloonRef;
+	public GameObject BalloonRef1;
+}
