@@ -48,7 +48,7 @@ public class Ramp : ScriptableObject
 		if(!blend){ lerp = (p > 0.5f)? 1 : 0; }
 		
 		Color c = Color.Lerp(col1.color, col2.color, lerp);
-		c.a = col1.color.a + (col2.color.a * lerp);
+		c.a = col1.color.a + ((col2.color.a - col1.color.a) * lerp);
 		
 		return c;
 	}
