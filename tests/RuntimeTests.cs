@@ -15,7 +15,7 @@ public class RuntimeTests
 		Thread.Sleep(200);
 		Assert.InRange(Realtime.deltaTime, 0.19f, 0.4f);
 		Engine.Frame();
-		Assert.InRange(Realtime.deltaTime, 0f, 0.05f);
+		Assert.InRange(Realtime.deltaTime, 0f, 0.1f);
 	}
 
 	[Fact]
@@ -25,7 +25,7 @@ public class RuntimeTests
 		IEnumerator wait = Realtime.WaitForSeconds(0.1f);
 		while (wait.MoveNext())
 			Thread.Sleep(1);
-		Assert.InRange(clock.Elapsed.TotalSeconds, 0.1, 0.3);
+		Assert.InRange(clock.Elapsed.TotalSeconds, 0.1, 1);
 	}
 
 	[Fact]

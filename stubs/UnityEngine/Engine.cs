@@ -5,7 +5,7 @@ namespace UnityEngine;
 
 public static class Engine
 {
-	static float lastFrame = Time.realtimeSinceStartup;
+	static float lastFrame;
 
 	// Destroys every game object and forgets the saved preferences, as on a new device.
 	public static void Reset()
