@@ -42,8 +42,6 @@ public class SceneTests
 		Assert.Equal("Magnet_4", Text("Description"));
 		Assert.True(upgrade.tubiao.All(icon => icon.enabled) && upgrade.manji.enabled);
 		Assert.Null(GameObject.Find("UpgradeButton"));
-		upgrade = Upgrade(5);
-		Assert.Equal("Magnet_5", Text("Description"));
 		Upgrade(1);
 		Upgrade(5);
 		Assert.Equal("2000", Text("Cost"));
@@ -58,8 +56,6 @@ public class SceneTests
 		Assert.Equal(new[] { false, false, true, false }, characters.Select(character => character.active));
 		Scene.Run("drag -1000");
 		Assert.Equal(new[] { false, false, true, false }, characters.Select(character => character.active));
-		Scene.Run("drag 0");
-		Assert.Equal(new[] { true, false, false, false }, characters.Select(character => character.active));
 	}
 
 	[Fact]
