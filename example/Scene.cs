@@ -55,8 +55,9 @@ public static class Scene
 
 		UIManagerOz ui = Make("UIManagerOz").AddComponent<UIManagerOz>();
 		ui.PaperVC = Make("PaperVC", ui.gameObject).AddComponent<PaperViewController>();
-		ui.PaperVC.coinLabel = Label("Coins", ui.PaperVC.gameObject, "20000");
-		ui.PaperVC.gemLabel = Label("Gems", ui.PaperVC.gameObject, "0");
+		ui.PaperVC.coinLabel = Label("Coins", ui.PaperVC.gameObject);
+		ui.PaperVC.gemLabel = Label("Gems", ui.PaperVC.gameObject);
+		ui.PaperVC.UpdateCurrency();
 		GameObject grid = Make("consumableGrid");
 		for (int i = 0; i < 3; i++)
 		{
