@@ -23,8 +23,9 @@ public static class Engine
 	// One frame: Awake and Start where due, then Update, LateUpdate and OnGUI; click is the text of the GUI button clicked in it.
 	public static void Frame(string click = null)
 	{
-		Time.deltaTime = Time.realtimeSinceStartup - lastFrame;
-		lastFrame += Time.deltaTime;
+		float now = Time.realtimeSinceStartup;
+		Time.deltaTime = now - lastFrame;
+		lastFrame = now;
 		GUILayout.click = click;
 		Behaviour[] behaviours = GameObject.scene.SelectMany(go => go.components).OfType<Behaviour>().ToArray();
 		foreach (Behaviour behaviour in behaviours)
