@@ -45,7 +45,7 @@ public class Ramp : ScriptableObject
 		}
 		
 		float lerp = Mathf.InverseLerp(col1.position, col2.position, p);
-		if(!blend){ lerp = (p > 0.5f)? 1 : 0; }
+		if(!blend){ lerp = (lerp > 0.5f)? 1 : 0; }
 		
 		Color c = Color.Lerp(col1.color, col2.color, lerp);
 		c.a = col1.color.a + ((col2.color.a - col1.color.a) * lerp);

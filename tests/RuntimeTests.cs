@@ -46,7 +46,7 @@ public class RuntimeTests
 		ramp.UpdateRamp();
 		Assert.Equal(red, ramp.Sample(0.5f));
 		ramp.blend = false;
-		Assert.Equal(Color.black, ramp.Sample(0.75f));
+		Assert.Equal(Color.black, ramp.Sample(0.9f));
 		Assert.Equal(Color.white, ramp.Sample(0.25f));
 	}
 }
