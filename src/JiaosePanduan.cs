@@ -3,27 +3,27 @@ using UnityEngine;
 public class JiaosePanduan : MonoBehaviour
 {
 
-    Transform[] tt = new Transform[4];
+    Transform[] cells = new Transform[4];
     public GameObject[] gg;
-    string[] R = { "cell0", "cell1", "cell2", "cell3" };
-    private Quaternion lala;
+    string[] cellNames = { "cell0", "cell1", "cell2", "cell3" };
+    private Quaternion modelRotation;
 
     void Start()
     {
-                 lala.eulerAngles = new Vector3(0, 180, 0);
-        for (int i = 0; i < 4; i++)
+        modelRotation.eulerAngles = new Vector3(0, 180, 0);
+        for (int i = 0; i < cellNames.Length; i++)
         {
-            tt[i] = this.gameObject.transform.FindChild(R[i]);
-            lalala(gg[i], tt[i]);
+            cells[i] = this.gameObject.transform.FindChild(cellNames[i]);
+            ShowModel(gg[i], cells[i]);
         }
     }
-    void lalala(GameObject q1, Transform q2)
+    void ShowModel(GameObject model, Transform cell)
     {
-        GameObject g1 = Instantiate(q1) as GameObject;
-        g1.transform.parent = q2;
-        g1.transform.localPosition = new Vector3(0, -550, 0);
-        g1.transform.localRotation = lala;
-        g1.transform.localScale = new Vector3(400, 400, 0);
+        GameObject copy = Instantiate(model) as GameObject;
+        copy.transform.parent = cell;
+        copy.transform.localPosition = new Vector3(0, -550, 0);
+        copy.transform.localRotation = modelRotation;
+        copy.transform.localScale = new Vector3(400, 400, 0);
        
     }
 }
