@@ -58,10 +58,10 @@ public class GiftControl : MonoBehaviour
         UIManagerOz.SharedInstance.PaperVC.UpdateCurrency();
         Transform trans1 = GameObject.Find("consumableGrid").transform.GetChild(1);
         Transform trans2 = GameObject.Find("consumableGrid").transform.GetChild(2);
-        ConsumableCellData conloadData1 = trans1.GetComponent<ConsumableCellData>();
-        ConsumableCellData conloadData2 = trans2.GetComponent<ConsumableCellData>();
-        conloadData1.Refresh();
-        conloadData2.Refresh();
+        ConsumableCellData cellData1 = trans1.GetComponent<ConsumableCellData>();
+        ConsumableCellData cellData2 = trans2.GetComponent<ConsumableCellData>();
+        cellData1.Refresh();
+        cellData2.Refresh();
 
     }
     /// <summary>
