@@ -36,24 +36,24 @@ public class JiaoseIsYes : MonoBehaviour {
 	/// Exact float comparison: only resting positions 0, -700, -1400 and -2100 (700 units per page)
 	/// select a character; any other x changes nothing.
 	/// </summary>
-	public void JiaoseWeizhi(GameObject ll)
+	public void JiaoseWeizhi(GameObject characterList)
 	{
-		if(ll.transform.localPosition.x == 0)
+		if(characterList.transform.localPosition.x == 0)
 		{
 			this.JiaosePanduan(0);
 		}
 		
-		if(ll.transform.localPosition.x == -700)
+		if(characterList.transform.localPosition.x == -700)
 		{
 			this.JiaosePanduan(1);
 		}
 		
-		if(ll.transform.localPosition.x == -1400)
+		if(characterList.transform.localPosition.x == -1400)
 		{
 			this.JiaosePanduan(2);
 		}
 		
-		if(ll.transform.localPosition.x == -2100)
+		if(characterList.transform.localPosition.x == -2100)
 		{
 			this.JiaosePanduan(3);
 		}

@@ -8,30 +8,30 @@ public class QiQiu : MonoBehaviour {
     private GamePlayer gamePlayer;
     public OzModelRefs ozmodelrefs;
     public OzModelRefs ozmodelrefs1;
-    private Camera cc;
+    private Camera mainCamera;
 
     private float i;
 	// Use this for initialization
 	void Start () {
         gamePlayer = GameObject.Find("Player").GetComponent<GamePlayer>();
-        cc = GameObject.Find("/CameraAnim/MainCamera/MainCamera").GetComponent<Camera>();
+        mainCamera = GameObject.Find("/CameraAnim/MainCamera/MainCamera").GetComponent<Camera>();
 
-        cc.cullingMask &= ~(1 << LayerMask.NameToLayer("Dude"));	
+        mainCamera.cullingMask &= ~(1 << LayerMask.NameToLayer("Dude"));	
 	}
-	void Feng(string ss, string xx)
+	void Feng(string balloonPath, string balloon1Path)
     {
-        ozmodelrefs1.BalloonRef = GameObject.Find(ss);
-        ozmodelrefs1.BalloonRef1 = GameObject.Find(xx);
+        ozmodelrefs1.BalloonRef = GameObject.Find(balloonPath);
+        ozmodelrefs1.BalloonRef1 = GameObject.Find(balloon1Path);
 
-        ozmodelrefs.BalloonRef = GameObject.Find(ss);
-        ozmodelrefs.BalloonRef1 = GameObject.Find(xx);
+        ozmodelrefs.BalloonRef = GameObject.Find(balloonPath);
+        ozmodelrefs.BalloonRef1 = GameObject.Find(balloon1Path);
 
         foreach (GameObject item in Qiqiu)
         {
             item.SetActiveRecursively(false);
         }
 
-        cc.cullingMask |= (1 << LayerMask.NameToLayer("Dude"));	
+        mainCamera.cullingMask |= (1 << LayerMask.NameToLayer("Dude"));	
     }
 	
 	// Update is called once per frame
